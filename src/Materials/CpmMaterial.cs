@@ -19,13 +19,13 @@ namespace Zalvotia.Ics.Cpm.Materials
         /// 编码
         /// </summary>
         [Required]
-        [MaxLength(64)]
+        [MaxLength(CpmDbProperties.MaxLenght_Code)]
         public string Code { get; set; }
         /// <summary>
         /// 名称
         /// </summary>
         [Required]
-        [MaxLength(256)]
+        [MaxLength(CpmDbProperties.MaxLength_Name)]
         public string Name { get; set; }
         /// <summary>
         /// 型号
@@ -60,7 +60,7 @@ namespace Zalvotia.Ics.Cpm.Materials
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(CpmDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace Zalvotia.Ics.Cpm.Materials
         /// <summary>
         ///备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(CpmDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
         #endregion
 

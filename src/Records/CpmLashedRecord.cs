@@ -47,7 +47,7 @@ namespace Zalvotia.Ics.Cpm.Records
         /// <summary>
         /// 验标员
         /// </summary>
-        [MaxLength(256)]
+        [MaxLength(CpmDbProperties.MaxLength_Name)]
         public string Inspector { get; set; }
 
         /// <summary>
@@ -63,13 +63,13 @@ namespace Zalvotia.Ics.Cpm.Records
         /// <summary>
         /// 操作工
         /// </summary>
-        [MaxLength(256)]
+        [MaxLength(CpmDbProperties.MaxLength_Name)]
         public string Operator { get; set; }
 
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(CpmDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
         #endregion
 

@@ -60,7 +60,7 @@ namespace Zalvotia.Ics.Cpm.Records
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(CpmDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
 
         #endregion
